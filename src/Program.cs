@@ -13,7 +13,7 @@ namespace CNT39
             string exePath = Assembly.GetExecutingAssembly().Location;
 
             String filename = Path.GetFileName(exePath);
-            filename = @"\" + filename;
+            filename = Path.DirectorySeparatorChar + filename;
 
             // Stripping "\" plus the exe name leaves the folder, e.g. C:\app\CNT39.exe becomes
             // C:\app, so the manual is looked for beside the program.
