@@ -26,7 +26,7 @@ namespace CNT39
                 // leads to the prompt.
                 Process.Start(pdfpath);
             }
-            catch (SystemException e)
+            catch (SystemException)
             {
                 // The default is No, and only Yes opens the online manual.
                 DialogResult result = MessageBox.Show("取説がダウンロードされていません。Webにアクセスしますか？" + '\n'+ "ヒント:取説をダウンロードしておくと、オフラインでも取説をみることができます。", "質問", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
